@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class level1loader : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	void OnMouseDown()
+	{
+		// Loads the scene by name, so the build settings must include a scene called "level1".
+		Application.LoadLevel("level1");
+	}
+}
