@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// The size of a banner; only named by the banner client interface here.
+    /// </summary>
+    public class AdSize
+    {
+    }
+}
