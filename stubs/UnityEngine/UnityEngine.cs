@@ -57,8 +57,7 @@ namespace UnityEngine
         /// <summary>Delivers a message such as OnMouseDown or OnTriggerEnter to the scripts on an active object.</summary>
         public static void Send(GameObject target, string message, object argument = null)
         {
-            if (target.activeSelf)
-                foreach (var b in target.components.OfType<MonoBehaviour>().ToList()) Call(b, message, argument);
+            foreach (var b in target.components.OfType<MonoBehaviour>().ToList()) Call(b, message, argument);
         }
 
         static List<MonoBehaviour> Scripts() =>
